@@ -1,0 +1,11 @@
+public class AdSdkGroup
+{
+    public enum PurchaseState
+    {
+        purchasing,
+        success,
+        fail,
+        timeout,
+        cancel,
+    }
+}

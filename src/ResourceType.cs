@@ -1,0 +1,12 @@
+public enum ResourceType
+{
+    None,
+    Model,
+    Audio,
+    Effect,
+    Texture,
+    SceneObject,
+    AnimationClip,
+    StandMaterial,
+    Mesh,
+}
